@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.CompilerServices;
+
+namespace CALTETIX.Softphone.DataMeeting.DataMeetingCleaner
+{
+    internal class Program
+    {
+        private static void Main(string[] args)
+        {
+            Console.Write("The cleaning of the DataMeeting ...\n\n");
+            try
+            {
+                System.Diagnostics.Process[] workingProcesses;
+                string[] processNames = {
+                                            "DataMeeting",
+                                            "RtcSvGm",
+                                            "RtcSvMtgSl",
+                                            "VideoManager",
+                                            "FileTransferManager",
+                                            "WhiteboardManager",
+                                            "ChatManager"};
+                foreach (string processName in processNames)
+                {
+                    workingProcesses = System.Diagnostics.Process.GetProcessesByName(processName);
+                    if (0 < workingProcesses.Length)
+                    {
+                        workingProcesses[0].Kill();
+                    }
+                }
+            }
+            catch
+            {
+            }
+            finally
+            {
+                Console.Write("The cleaning of the DataMeeting was completed.\n\n");
+                Console.Write("Please enter any key.\n");
+                Console.ReadKey();
+            }
+        }
+    }
+}
