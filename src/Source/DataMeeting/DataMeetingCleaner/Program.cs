@@ -22,9 +22,9 @@ namespace CALTETIX.Softphone.DataMeeting.DataMeetingCleaner
                 foreach (string processName in processNames)
                 {
                     workingProcesses = System.Diagnostics.Process.GetProcessesByName(processName);
-                    if (0 < workingProcesses.Length)
+                    foreach (System.Diagnostics.Process workingProcess in workingProcesses)
                     {
-                        workingProcesses[0].Kill();
+                        workingProcess.Kill();
                     }
                 }
             }
