@@ -24,7 +24,7 @@ namespace CALTETIX.Softphone.DataMeeting.DataMeetingCleaner
                     workingProcesses = System.Diagnostics.Process.GetProcessesByName(processName);
                     foreach (System.Diagnostics.Process workingProcess in workingProcesses)
                     {
-                        workingProcess.Kill();
+                        try { workingProcess.Kill(); } catch (Exception exception) { Console.Write(processName + ": " + exception.Message + "\n\n"); }
                     }
                 }
             }
